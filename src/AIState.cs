@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public enum AIState
+{
+	Idle,
+	Patrol,
+	Attacking,		
+	TurnPosition
+}

@@ -1,0 +1,9 @@
+namespace GoogleMobileAds.Api
+{
+    public enum PurchaseResolutionType {
+        Failure,
+        Success,
+        Cancelled,
+        InvalidProduct
+    }
+}

@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class levelcompletead : MonoBehaviour 
+{
+
+
+	void OnEnable ()
+	{
+		AdsScript.ShowAdOnLevelCompleteOrPause ();
+		
+	}
+	
+}

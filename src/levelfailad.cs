@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class levelfailad : MonoBehaviour {
+	
+
+	
+	void OnEnable ()
+	{
+		AdsScript.ShowAdOnLevelFail ();
+		
+	}
+	
+}
