@@ -27,11 +27,9 @@ while ((line = Console.ReadLine()) != null)
 	PrintStatus();
 }
 
-static PlayUI FindPlayUI() => (PlayUI)GameObject.FindObjectOfType(typeof(PlayUI));
-
 static void Run(string[] words)
 {
-	var ui = FindPlayUI();
+	var ui = GameObject.FindObjectOfType<PlayUI>();
 	var button = typeof(PlayUI).GetMethod(words[0], BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly, Type.EmptyTypes);
 	if (words[0] == "wait")
 		Time.Run(float.Parse(words[1]));
@@ -51,7 +49,7 @@ static void Run(string[] words)
 static void PrintStatus()
 {
 	var status = $"[{Application.loadedLevelName}] timeScale {Time.timeScale} volume {AudioListener.volume}";
-	var ui = FindPlayUI();
+	var ui = GameObject.FindObjectOfType<PlayUI>();
 	if (ui)
 	{
 		var shown = ui.Level.Concat(new[] { ui.AirPlane, ui.AirPlane2, ui.AirPlane3, ui.FireButton, ui.BombButton, ui.PlayPanel, ui.PausePanel, ui.LevelFail, ui.LevelCompletePanel, ui.InstructionImage })

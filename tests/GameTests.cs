@@ -17,13 +17,11 @@ public class GameTests
 		Application.buildScene = Scene.Build;
 	}
 
-	static PlayUI FindPlayUI() => (PlayUI)GameObject.FindObjectOfType(typeof(PlayUI));
-
 	static PlayUI Load(int level)
 	{
 		PlayerPrefs.SetInt("Level", level);
 		Application.LoadLevel("GamePlay");
-		return FindPlayUI();
+		return GameObject.FindObjectOfType<PlayUI>();
 	}
 
 	string TakeLog()
@@ -169,10 +167,10 @@ public class GameTests
 		var ui = Load(5);
 		ui.onRestart();
 		Assert.Equal("GamePlay", Application.loadedLevelName);
-		Assert.NotSame(ui, FindPlayUI());
-		Assert.True(FindPlayUI().Level[3].activeSelf);
+		Assert.NotSame(ui, GameObject.FindObjectOfType<PlayUI>());
+		Assert.True(GameObject.FindObjectOfType<PlayUI>().Level[3].activeSelf);
 		TakeLog();
-		FindPlayUI().OnHome();
+		GameObject.FindObjectOfType<PlayUI>().OnHome();
 		Assert.Equal("Loading", Application.loadedLevelName);
 		Assert.Contains("ADMOB_BANNER_ID at TopRight hidden", TakeLog());
 		Load(5).NextLevel();

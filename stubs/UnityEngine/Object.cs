@@ -9,9 +9,9 @@ namespace UnityEngine
 {
 	public class Object
 	{
-		public static Object FindObjectOfType(Type type)
+		public static T FindObjectOfType<T>() where T : Object
 		{
-			return GameObject.scene.Where(o => o.activeInHierarchy).SelectMany(o => o.components).FirstOrDefault(type.IsInstanceOfType);
+			return GameObject.scene.Where(o => o.activeInHierarchy).SelectMany(o => o.components).OfType<T>().FirstOrDefault();
 		}
 
 		public static implicit operator bool(Object o)

@@ -269,8 +269,7 @@ namespace UnityStandardAssets.Vehicles.Aeroplane
 				PlayPanel.SetActive(false);
 				LevelCompletePanel.SetActive(true);
 				UnlockLevels ();
-				GamePlay g1=(GamePlay)(FindObjectOfType(typeof(GamePlay)));
-				g1.StopCoroutine("WaitForGameOver");
+				FindObjectOfType<GamePlay>().StopCoroutine("WaitForGameOver");
 				
 				Time.timeScale = 0;
 				IsLevelUnlock = true;
