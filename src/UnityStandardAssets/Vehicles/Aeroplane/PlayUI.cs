@@ -173,28 +173,23 @@ namespace UnityStandardAssets.Vehicles.Aeroplane
 				SpeedSlider.transform.FindChild("HandDownAnimated").gameObject.SetActive(true);
 			}
 			else if (i == 4) {
-			int size =25;
-				InstructionImage.transform.FindChild("Text").gameObject.GetComponent<Text>().fontSize = size;
+				InstructionImage.transform.FindChild("Text").gameObject.GetComponent<Text>().fontSize = 25;
 				InstructionImage.transform.FindChild("Text").gameObject.GetComponent<Text>().text = "Enemy base found, Move fast and destroy it";
 			}else if (i==5) 
 			{
-			int size =  20;
-				InstructionImage.transform.FindChild("Text").gameObject.GetComponent<Text>().fontSize = size;
+				InstructionImage.transform.FindChild("Text").gameObject.GetComponent<Text>().fontSize = 20;
 				InstructionImage.transform.FindChild("Text").gameObject.GetComponent<Text>().text = "Multiple Enemy bases found, Destroy them immediately";
 			}else if (i==6) 
 			{
-			int size =20;
-				InstructionImage.transform.FindChild("Text").gameObject.GetComponent<Text>().fontSize = size;
+				InstructionImage.transform.FindChild("Text").gameObject.GetComponent<Text>().fontSize = 20;
 				InstructionImage.transform.FindChild("Text").gameObject.GetComponent<Text>().text = "Drop the Bomb when u are exactly above the enemy base";
 			}else if (i==7) 
 			{
-				int size = 18;
-				InstructionImage.transform.FindChild("Text").gameObject.GetComponent<Text>().fontSize = size;
+				InstructionImage.transform.FindChild("Text").gameObject.GetComponent<Text>().fontSize = 18;
 				InstructionImage.transform.FindChild("Text").gameObject.GetComponent<Text>().text = "Enemy's Submarine is in your waters, Destroy immediately";
 			}else if (i==8) 
 			{
-			int size = 22;
-				InstructionImage.transform.FindChild("Text").gameObject.GetComponent<Text>().fontSize = size;
+				InstructionImage.transform.FindChild("Text").gameObject.GetComponent<Text>().fontSize = 22;
 				InstructionImage.transform.FindChild("Text").gameObject.GetComponent<Text>().text = "Enemy's Ships is in your waters, Destroy them";
 			}
 			StartCoroutine ("DisableImage");
