@@ -157,37 +157,37 @@ namespace UnityStandardAssets.Vehicles.Aeroplane
 
 		}
 
-		public void InstructionMessage(int i)
+		public void InstructionMessage(int message)
 		{
 			InstructionImage.SetActive (true);
-			if (i == 1) {
+			if (message == 1) {
 				InstructionImage.transform.FindChild("Text").gameObject.GetComponent<Text>().text = "Move the throttle full up";
 				SpeedSlider.transform.FindChild("HandUpAnimated").gameObject.SetActive(true);
 			}
-			else if (i == 2) {
+			else if (message == 2) {
 				InstructionImage.transform.FindChild("Text").gameObject.GetComponent<Text>().text = "Now move the Steer down to fly";
 				
 			}
-			else if (i == 3) {
+			else if (message == 3) {
 				InstructionImage.transform.FindChild("Text").gameObject.GetComponent<Text>().text = "Move the throttle full down";
 				SpeedSlider.transform.FindChild("HandDownAnimated").gameObject.SetActive(true);
 			}
-			else if (i == 4) {
+			else if (message == 4) {
 				InstructionImage.transform.FindChild("Text").gameObject.GetComponent<Text>().fontSize = 25;
 				InstructionImage.transform.FindChild("Text").gameObject.GetComponent<Text>().text = "Enemy base found, Move fast and destroy it";
-			}else if (i==5) 
+			}else if (message==5) 
 			{
 				InstructionImage.transform.FindChild("Text").gameObject.GetComponent<Text>().fontSize = 20;
 				InstructionImage.transform.FindChild("Text").gameObject.GetComponent<Text>().text = "Multiple Enemy bases found, Destroy them immediately";
-			}else if (i==6) 
+			}else if (message==6) 
 			{
 				InstructionImage.transform.FindChild("Text").gameObject.GetComponent<Text>().fontSize = 20;
 				InstructionImage.transform.FindChild("Text").gameObject.GetComponent<Text>().text = "Drop the Bomb when u are exactly above the enemy base";
-			}else if (i==7) 
+			}else if (message==7) 
 			{
 				InstructionImage.transform.FindChild("Text").gameObject.GetComponent<Text>().fontSize = 18;
 				InstructionImage.transform.FindChild("Text").gameObject.GetComponent<Text>().text = "Enemy's Submarine is in your waters, Destroy immediately";
-			}else if (i==8) 
+			}else if (message==8) 
 			{
 				InstructionImage.transform.FindChild("Text").gameObject.GetComponent<Text>().fontSize = 22;
 				InstructionImage.transform.FindChild("Text").gameObject.GetComponent<Text>().text = "Enemy's Ships is in your waters, Destroy them";
